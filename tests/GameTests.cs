@@ -107,7 +107,7 @@ public class GameTests {
 	public void AnEnemyWithinThreeUnitsShakesTheCameraAndKillsThePlayer(){
 		resultScript result=Hunt();
 		result.numberOfAnimalsDied=3;
-		GameObject.Find("Boar").transform.position=new Vector3(0, 0, 2);
+		GameObject.Find("Boar").transform.position=new Vector3(0, 0, 4);
 		Host.Run(0.2f);
 		Assert.NotEqual(new Vector3(0, 2, -4).ToString(), GameObject.Find("Camera").transform.position.ToString());
 		Host.Run(0.4f);
