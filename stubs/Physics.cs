@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): plain physics for the game's scripts. A collider is a
 // sphere round its transform; a rigidbody that is not kinematic moves by its velocity (no gravity).
-using System.Collections.Generic;
 
 namespace UnityEngine {
 	public class Collider : Component {
