@@ -116,6 +116,7 @@ public class Hit_Body_Animal : AS_BulletHiter {
 		transform.LookAt(playerObject.transform.position);
 		rigidbody.isKinematic = true;
 		anim.CrossFade("hornAttack1");
+		Invoke("stopNOw", 3);
 
 		}
 		}

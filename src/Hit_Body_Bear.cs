@@ -103,12 +103,12 @@ public class Hit_Body_Bear : AS_BulletHiter {
 			Invoke("destroyNOw", 3);
 		}else{
 		
-		// A non-lethal hit turns the bear toward the player and sets it running, and nothing here
-		// schedules stopNOw.
+		// A non-lethal hit turns the bear toward the player and sets it running for 3 seconds.
 		run = true;
 		rigidbody.isKinematic = false;
 		transform.LookAt(playerObject.transform.position);
 		anim.CrossFade("run");
+		Invoke("stopNOw", 3);
 
 		}
 		}

@@ -101,11 +101,12 @@ public class Hit_Body_Boar : AS_BulletHiter {
 			Invoke("destroyNOw", 3);
 		}else{
 		
-		// After the first hit the boar charges the player, and stopNOw is not scheduled here.
+		// After the first hit the boar charges the player for 3 seconds.
 		run = true;
 		rigidbody.isKinematic = false;
 		transform.LookAt(playerObject.transform.position);
 		anim.CrossFade("run");
+		Invoke("stopNOw", 3);
 
 		}
 		}

@@ -102,11 +102,12 @@ public class Hit_Body_Elephant : AS_BulletHiter {
 			Invoke("destroyNOw", 3);
 		}else{
 		
-		// A non-lethal hit starts a charge toward the player that nothing here ends.
+		// A non-lethal hit starts a 3-second charge toward the player.
 		run = true;
 		rigidbody.isKinematic = false;
 		transform.LookAt(playerObject.transform.position);
 		anim.CrossFade("ambleTuskAttack");
+		Invoke("stopNOw", 3);
 
 		}
 		}

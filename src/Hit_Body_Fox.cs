@@ -28,7 +28,7 @@ public class Hit_Body_Fox : AS_BulletHiter {
 		foreach(Collider col in hitColliders){
 			if(col.gameObject.tag=="Player" && run==false){
 
-				// Both branches run, but only the first sets run, so only it moves the fox.
+				// Both branches run; only the first turns the fox toward or away from the player.
 				if(Random.Range(1,3)==1){ 
 
 				Vector3 futurePosition = playerObject.transform.position-transform.position;
@@ -47,8 +47,7 @@ public class Hit_Body_Fox : AS_BulletHiter {
 
 
 				
-				// The physics body is switched on without setting run, so Update does not
-				// translate the fox.
+				run = true;
 				rigidbody.isKinematic = false;
 				
 				anim.CrossFade("run");

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Hippo version: dies on the third hit; the running branch plays bite and the attack branch plays
-/// run.
+/// Hippo version: dies on the third hit; the attack branch bites in place.
 /// </summary>
 public class Hit_Body_Hippo : AS_BulletHiter {
 	
@@ -41,7 +40,7 @@ public class Hit_Body_Hippo : AS_BulletHiter {
 					}else{
 						transform.rotation = Quaternion.LookRotation(newVector);
 					}
-				anim.CrossFade("bite");
+				anim.CrossFade("run");
 
 					
 				}else{
@@ -50,7 +49,7 @@ public class Hit_Body_Hippo : AS_BulletHiter {
 				attack = true;
 				transform.LookAt(playerObject.transform.position);
 				rigidbody.isKinematic = true;
-				anim.CrossFade("run");
+				anim.CrossFade("bite");
 				}
 					// Scheduled for every Player collider the sphere returns.
 					Invoke("stopNOw", 3);
@@ -102,12 +101,12 @@ public class Hit_Body_Hippo : AS_BulletHiter {
 			Invoke("destroyNOw", 3);
 		}else{
 		
-		// A non-lethal hit sets the hippo running at the player, and nothing here schedules
-		// stopNOw.
+		// A non-lethal hit sets the hippo running at the player for 3 seconds.
 		run = true;
 		rigidbody.isKinematic = false;
 		transform.LookAt(playerObject.transform.position);
 		anim.CrossFade("run");
+		Invoke("stopNOw", 3);
 
 		}
 		}

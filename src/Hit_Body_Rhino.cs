@@ -122,6 +122,7 @@ public class Hit_Body_Rhino : AS_BulletHiter
 				rigidbody.isKinematic = false;
 				transform.LookAt(playerObject.transform.position);
 				anim.CrossFade("run");
+				Invoke("stopNOw", 3);
 			}
 		}
 		AddAudio(hit.point);

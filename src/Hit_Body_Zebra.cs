@@ -120,8 +120,7 @@ public class Hit_Body_Zebra : AS_BulletHiter
 			}
 			else
 			{
-				// A non-fatal hit sends it galloping away. Unlike the other animals, it also
-				// schedules stopNOw so it settles after 3 seconds.
+				// A non-fatal hit sends it galloping away; stopNOw settles it after 3 seconds.
 				Vector3 dxr = playerObject.transform.position - transform.position;
 				Vector3 wish = -dxr;
 				transform.rotation = Quaternion.LookRotation(wish);

@@ -90,6 +90,10 @@ public class GameTests {
 		resultScript result=Hunt();
 		GameObject animal=GameObject.Find(name);
 		for(int hit=1; hit<hits; hit++) Fire(name);
+		dynamic reaction=animal.GetComponent<AS_BulletHiter>();//a non-fatal hit's run or attack ends 3 s later
+		Assert.True(reaction.run || reaction.attack);
+		for(int frame=0; (reaction.run || reaction.attack) && frame<1000; frame++) Host.Frame();
+		Assert.False(reaction.run || reaction.attack);
 		Assert.Equal(10, result.animalsLive);
 		Assert.NotEqual(deathClip, animal.GetComponent<Animation>().playing);
 		Levels.Shoot(name);//two bullets strike in the same frame: the one after death changes nothing
