@@ -31,14 +31,13 @@ public class Hit_Body_Bear : AS_BulletHiter {
 				// Random.Range(1,3) returns 1 or 2: a 50/50 choice between running and attacking.
 				if(Random.Range(1,3)==1){ 
 
-				Vector3 futurePosition = playerObject.transform.position-transform.position;
-				Vector3 newVector = -futurePosition;
+				Vector3 toPlayer = playerObject.transform.position-transform.position;
 				run = true;
 				rigidbody.isKinematic = false;
 					if(shouldMoveTowardsPlayer){
-						transform.rotation = Quaternion.LookRotation(futurePosition);
+						transform.rotation = Quaternion.LookRotation(toPlayer);
 					}else{
-						transform.rotation = Quaternion.LookRotation(newVector);
+						transform.rotation = Quaternion.LookRotation(-toPlayer);
 					}
 				anim.CrossFade("run");
 

@@ -31,14 +31,13 @@ public class Hit_Body_Elephant : AS_BulletHiter {
 				// Equal odds for each branch, because Random.Range(1,3) yields 1 or 2.
 				if(Random.Range(1,3)==1){ 
 
-				Vector3 futurePosition = playerObject.transform.position-transform.position;
-				Vector3 newVector = -futurePosition;
+				Vector3 toPlayer = playerObject.transform.position-transform.position;
 				run = true;
 				rigidbody.isKinematic = false;
 					if(shouldMoveTowardsPlayer){
-						transform.rotation = Quaternion.LookRotation(futurePosition);
+						transform.rotation = Quaternion.LookRotation(toPlayer);
 					}else{
-						transform.rotation = Quaternion.LookRotation(newVector);
+						transform.rotation = Quaternion.LookRotation(-toPlayer);
 					}
 				// The running branch plays the tusk-attack clip, while the attack branch below
 				// plays amble.

@@ -31,14 +31,13 @@ public class Hit_Body_Fox : AS_BulletHiter {
 				// Both branches run; only the first turns the fox toward or away from the player.
 				if(Random.Range(1,3)==1){ 
 
-				Vector3 futurePosition = playerObject.transform.position-transform.position;
-				Vector3 newVector = -futurePosition;
+				Vector3 toPlayer = playerObject.transform.position-transform.position;
 				run = true;
 				rigidbody.isKinematic = false;
 					if(shouldMoveTowardsPlayer){
-						transform.rotation = Quaternion.LookRotation(futurePosition);
+						transform.rotation = Quaternion.LookRotation(toPlayer);
 					}else{
-						transform.rotation = Quaternion.LookRotation(newVector);
+						transform.rotation = Quaternion.LookRotation(-toPlayer);
 					}
 				anim.CrossFade("run");
 
@@ -104,9 +103,8 @@ public class Hit_Body_Fox : AS_BulletHiter {
 		}else{
 		
 		// A first hit turns the fox straight away from the player before it runs.
-		Vector3 futurePosition = playerObject.transform.position-transform.position;
-				Vector3 newVector = -futurePosition;
-				transform.rotation = Quaternion.LookRotation(newVector);
+		Vector3 toPlayer = playerObject.transform.position-transform.position;
+				transform.rotation = Quaternion.LookRotation(-toPlayer);
 		run = true;
 		rigidbody.isKinematic = false;
 		anim.CrossFade("run");

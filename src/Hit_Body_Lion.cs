@@ -38,17 +38,15 @@ public class Hit_Body_Lion : AS_BulletHiter
 					{
 						// Integer Random.Range excludes the max, so this is 1 or 2: even odds of
 						// running versus roaring.
-						int ok = Random.Range(1, 3);
-						if(ok == 1)
+						if(Random.Range(1, 3) == 1)
 						{
-							Vector3 dxr = playerObject.transform.position - transform.position;
-							Vector3 wish = -dxr;
+							Vector3 toPlayer = playerObject.transform.position - transform.position;
 							run = true;
 							rigidbody.isKinematic = false;
 							if(shouldMoveTowardsPlayer)
-								transform.rotation = Quaternion.LookRotation(dxr);
+								transform.rotation = Quaternion.LookRotation(toPlayer);
 							else
-								transform.rotation = Quaternion.LookRotation(wish);
+								transform.rotation = Quaternion.LookRotation(-toPlayer);
 							anim.CrossFade("run");
 	
 						}

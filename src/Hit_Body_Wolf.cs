@@ -37,17 +37,15 @@ public class Hit_Body_Wolf : AS_BulletHiter
 					{
 						// The integer range excludes 3, giving even odds of a running bite versus
 						// a standing bite.
-						int ok = Random.Range(1, 3);
-						if(ok == 1)
+						if(Random.Range(1, 3) == 1)
 						{
-							Vector3 dxr = playerObject.transform.position - transform.position;
-							Vector3 wish = -dxr;
+							Vector3 toPlayer = playerObject.transform.position - transform.position;
 							run = true;
 							rigidbody.isKinematic = false;
 							if(shouldMoveTowardsPlayer)
-								transform.rotation = Quaternion.LookRotation(dxr);
+								transform.rotation = Quaternion.LookRotation(toPlayer);
 							else
-								transform.rotation = Quaternion.LookRotation(wish);
+								transform.rotation = Quaternion.LookRotation(-toPlayer);
 							anim.CrossFade("runBite");
 	
 						}

@@ -35,17 +35,15 @@ public class Hit_Body_Zebra : AS_BulletHiter
 				{
 					if(!run)
 					{
-						int ok = Random.Range(1, 3);
-						if(ok == 1)
+						if(Random.Range(1, 3) == 1)
 						{
-							Vector3 dxr = playerObject.transform.position - transform.position;
-							Vector3 wish = -dxr;
+							Vector3 toPlayer = playerObject.transform.position - transform.position;
 							run = true;
 							rigidbody.isKinematic = false;
 							if(shouldMoveTowardsPlayer)
-								transform.rotation = Quaternion.LookRotation(dxr);
+								transform.rotation = Quaternion.LookRotation(toPlayer);
 							else
-								transform.rotation = Quaternion.LookRotation(wish);
+								transform.rotation = Quaternion.LookRotation(-toPlayer);
 							anim.CrossFade("galop");
 	
 						}
@@ -54,12 +52,11 @@ public class Hit_Body_Zebra : AS_BulletHiter
 							// Turns away regardless of shouldMoveTowardsPlayer; if that flag is
 							// set, the per-frame LookAt in Update still turns it toward the
 							// player.
-							Vector3 dxr = playerObject.transform.position - transform.position;
-							Vector3 wish = -dxr;
+							Vector3 toPlayer = playerObject.transform.position - transform.position;
 							run = true;
 							
 
-							transform.rotation = Quaternion.LookRotation(wish);
+							transform.rotation = Quaternion.LookRotation(-toPlayer);
 							rigidbody.isKinematic = false;
 							anim.CrossFade("galop");
 	
@@ -121,9 +118,8 @@ public class Hit_Body_Zebra : AS_BulletHiter
 			else
 			{
 				// A non-fatal hit sends it galloping away; stopNOw settles it after 3 seconds.
-				Vector3 dxr = playerObject.transform.position - transform.position;
-				Vector3 wish = -dxr;
-				transform.rotation = Quaternion.LookRotation(wish);
+				Vector3 toPlayer = playerObject.transform.position - transform.position;
+				transform.rotation = Quaternion.LookRotation(-toPlayer);
 
 	            run = true;
 				rigidbody.isKinematic = false;
